@@ -1,0 +1,97 @@
+using System.Windows.Forms;
+using System.Drawing;
+namespace MergedCell {
+    public class MergedCell {
+// -------------------------------------------------------
+
+static void DrawString( string _Text, Rectangle _Rect, Graphics _Gr, Font _Font, Brush _Brush )
+{
+
+   SizeF az = _Gr.MeasureString( _Text, _Font, _Rect.Width );
+   StringFormat stringFormat = new StringFormat();
+   stringFormat.Alignment = StringAlignment.Center;
+   stringFormat.LineAlignment = StringAlignment.Center;
+  		stringFormat.FormatFlags = StringFormatFlags.FitBlackBox;
+   _Rect.Height -= 1;
+   _Gr.DrawString( _Text, _Font, _Brush, _Rect, stringFormat );
+}
+public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCells,
+	string _TopText, DataGridViewCellPaintingEventArgs e, float _TopRowHeight)
+{
+   Rectangle MParentRect = new Rectangle();
+
+   Color ClrHeaders = _DGV.ColumnHeadersDefaultCellStyle.BackColor;
+   Brush brush = new SolidBrush(ClrHeaders);
+
+   System.Drawing.Color ParentOutlineColor = SystemColors.ControlDark;
+
+   Font MFont = new Font( _DGV.DefaultCellStyle.Font.Name, 7.5F );
+   SolidBrush TextBrush = new SolidBrush( _DGV.DefaultCellStyle.ForeColor );
+	//  Calculate parent area...
+
+   MParentRect.Y = e.CellBounds.Y;
+   // Top level takes half the header, divided by the ratio: height 40 with ratio 2 gives 20/2 =
+   // 10; ratio 1.0 keeps 20.
+   MParentRect.Height = e.CellBounds.Height / 2;
+   MParentRect.Height = ( int ) ( MParentRect.Height / _TopRowHeight );
+   // Start at the right edge of the painted cell and walk left, so the painted cell must be column
+   // _StartCell, the rightmost of the group. Widths 50 and 60 give X = right - 110 and Width 110.
+   MParentRect.X = e.CellBounds.X + e.CellBounds.Width;
+   int bs;
+   for ( bs = _StartCell ; ( bs > _StartCell - _NumCells ) ; bs-- )
+   {
+	   int bt = _DGV.Columns[bs].Width;
+	   MParentRect.X -= bt;
+	   MParentRect.Width += bt;
+   }
+
+   MParentRect.Y += 2;
+   MParentRect.Width -= 2;
+
+   e.Graphics.FillRectangle( brush, MParentRect );
+
+   Point BottomLeftPoint = new Point();
+   BottomLeftPoint.X = MParentRect.X;
+   BottomLeftPoint.Y = MParentRect.Y + MParentRect.Height;
+
+   Point BottomRightPoint = new Point();
+   BottomRightPoint.X = MParentRect.X + MParentRect.Width - 1;
+   BottomRightPoint.Y = BottomLeftPoint.Y;
+
+   e.Graphics.DrawLine( new System.Drawing.Pen( SystemColors.ControlDark, 1 ), BottomLeftPoint, BottomRightPoint );
+
+   DrawString( _TopText, MParentRect, e.Graphics, MFont, TextBrush );
+
+// Do each "child" part ( each column )... 
+   Rectangle MChildRect = new Rectangle();
+   MChildRect.X = e.CellBounds.X;
+   MChildRect.Width = e.CellBounds.Width;
+   MChildRect.Y = MParentRect.Y + MParentRect.Height;
+   MChildRect.Height = MParentRect.Height;
+   // Multiplying by the ratio undoes the division above, so the child row again gets about half
+   // the header.
+   MChildRect.Height = ( int ) ( MChildRect.Height * _TopRowHeight );
+
+   string ChildString = _DGV.Columns[e.ColumnIndex].HeaderText;
+   DrawString( ChildString, MChildRect, e.Graphics, MFont, TextBrush );
+   // Start one column left of _StartCell, because the painted cell's own caption was drawn just
+   // above.
+   for ( bs = _StartCell - 1 ; bs > _StartCell - _NumCells ; bs-- )
+   {
+	   ChildString = _DGV.Columns[bs].HeaderText;
+	   int bt = _DGV.Columns[bs].Width;
+	   MChildRect.X -= bt;
+	   MChildRect.Width = bt;
+	   DrawString( ChildString, MChildRect, e.Graphics, MFont, TextBrush );
+   }
+}
+
+
+public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCells,
+	string _TopText, DataGridViewCellPaintingEventArgs e)
+{
+	DrawMergedCell( _DGV, _StartCell, _NumCells, _TopText, e, 1.0F );
+}
+
+  }
+}
