@@ -31,6 +31,7 @@ namespace SimpleConfigurator
 		private void InitializeComponent()
 		{
 			this.tabControl = new TabControl();
+			this.pnlTop = new FlowLayoutPanel();
 			this.tabOwners = new TabPage();
 			this.dgvOwners = new DataGridView();
 			this.OwnersNumber = new DataGridViewTextBoxColumn();
@@ -112,6 +113,11 @@ namespace SimpleConfigurator
 			this.txtDeviceSWVersion = new TextBox();
 			this.lblWATCHDOG_COUNTER = new Label();
 			this.txtWATCHDOG_COUNTER = new TextBox();
+			this.lblPort = new Label();
+			this.cmbPort = new ComboBox();
+			this.btnRead = new Button();
+			this.btnWrite = new Button();
+			this.lblStatus = new Label();
 			this.tabControl.SuspendLayout();
 			this.tabOwners.SuspendLayout();
 			this.tabInputs.SuspendLayout();
@@ -133,6 +139,7 @@ namespace SimpleConfigurator
 			((System.ComponentModel.ISupportInitialize)(this.nudNumOfAlarmCircles)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.nudAlarmDelayTime)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.nudOnGuardDelayTime)).BeginInit();
+			this.pnlTop.SuspendLayout();
 			this.SuspendLayout();
 			this.tabControl.Controls.Add(this.tabOwners);
 			this.tabControl.Controls.Add(this.tabInputs);
@@ -145,6 +152,31 @@ namespace SimpleConfigurator
 			this.tabControl.Dock = DockStyle.Fill;
 			this.tabControl.Name = "tabControl";
 			this.tabControl.SelectedIndex = 0;
+			this.pnlTop.Controls.Add(this.lblPort);
+			this.pnlTop.Controls.Add(this.cmbPort);
+			this.pnlTop.Controls.Add(this.btnRead);
+			this.pnlTop.Controls.Add(this.btnWrite);
+			this.pnlTop.Controls.Add(this.lblStatus);
+			this.pnlTop.AutoSize = true;
+			this.pnlTop.Dock = DockStyle.Top;
+			this.pnlTop.Name = "pnlTop";
+			this.lblPort.Anchor = AnchorStyles.Left;
+			this.lblPort.AutoSize = true;
+			this.lblPort.Name = "lblPort";
+			this.lblPort.Text = "Порт";
+			this.cmbPort.Size = new System.Drawing.Size(150, 21);
+			this.cmbPort.Name = "cmbPort";
+			this.btnRead.AutoSize = true;
+			this.btnRead.Name = "btnRead";
+			this.btnRead.Text = "Прочитати";
+			this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
+			this.btnWrite.AutoSize = true;
+			this.btnWrite.Name = "btnWrite";
+			this.btnWrite.Text = "Записати";
+			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
+			this.lblStatus.Anchor = AnchorStyles.Left;
+			this.lblStatus.AutoSize = true;
+			this.lblStatus.Name = "lblStatus";
 			this.tabOwners.Controls.Add(this.dgvOwners);
 			this.tabOwners.Name = "tabOwners";
 			this.tabOwners.Text = "Власники";
@@ -432,6 +464,7 @@ namespace SimpleConfigurator
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(900, 450);
 			this.Controls.Add(this.tabControl);
+			this.Controls.Add(this.pnlTop);
 			this.Name = "MainForm";
 			this.Text = "Конфігуратор";
 			this.tabControl.ResumeLayout(false);
@@ -457,6 +490,8 @@ namespace SimpleConfigurator
 			((System.ComponentModel.ISupportInitialize)(this.nudNumOfAlarmCircles)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.nudAlarmDelayTime)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.nudOnGuardDelayTime)).EndInit();
+			this.pnlTop.ResumeLayout(false);
+			this.pnlTop.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
@@ -464,6 +499,7 @@ namespace SimpleConfigurator
 		#endregion
 
 		private TabControl tabControl;
+		private FlowLayoutPanel pnlTop;
 		private TabPage tabOwners;
 		internal DataGridView dgvOwners;
 		private DataGridViewTextBoxColumn OwnersNumber;
@@ -545,5 +581,10 @@ namespace SimpleConfigurator
 		internal TextBox txtDeviceSWVersion;
 		private Label lblWATCHDOG_COUNTER;
 		internal TextBox txtWATCHDOG_COUNTER;
+		private Label lblPort;
+		internal ComboBox cmbPort;
+		private Button btnRead;
+		private Button btnWrite;
+		private Label lblStatus;
 	}
 }

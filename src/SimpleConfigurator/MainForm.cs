@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
+using System.Text;
 using System.Windows.Forms;
 
 namespace SimpleConfigurator
@@ -29,6 +34,76 @@ namespace SimpleConfigurator
 			dgvNetwork.Rows.Add(2);
 			dgvExits.Rows.Add(4);
 			dgvPower.Rows.Add(4);
+			cmbPort.Items.AddRange(SerialPort.GetPortNames());
+		}
+
+		/// <summary>
+		/// Opens the port typed or chosen in the port box; the panel talks UTF-8 lines ending in CR LF.
+		/// </summary>
+		SerialPort OpenPort()
+		{
+			if (cmbPort.Text.Trim() == "") throw new ArgumentException("Не вказано порт");
+			SerialPort port = new SerialPort(cmbPort.Text.Trim());
+			port.Encoding = Encoding.UTF8;
+			port.NewLine = "\r\n";
+			port.ReadTimeout = 5000;
+			port.Open();
+			return port;
+		}
+
+		/// <summary>
+		/// Sends READ, takes the record lines up to END as the new data and shows them. Returns the
+		/// number of records read.
+		/// </summary>
+		internal int ReadFromPanel()
+		{
+			List<string> lines = new List<string>();
+			using (SerialPort port = OpenPort())
+			{
+				port.WriteLine("READ");
+				string line;
+				while ((line = port.ReadLine()) != "END") lines.Add(line);
+			}
+			data = new DeviceData(lines);
+			DataDisplayer.DisplayData(this);
+			return lines.Count;
+		}
+
+		/// <summary>
+		/// Sends the form's settings one record line at a time; each must be answered OK. Returns
+		/// the number of records written.
+		/// </summary>
+		internal int WriteToPanel()
+		{
+			List<string> commands = DataSaver.GetSaveCommands(this);
+			using (SerialPort port = OpenPort())
+			{
+				foreach (string command in commands)
+				{
+					port.WriteLine(command);
+					string answer = port.ReadLine();
+					if (answer != "OK") throw new IOException("Панель відповіла " + answer + " на запис " + command.Split('\t')[0]);
+				}
+			}
+			return commands.Count;
+		}
+
+		static void ShowFailure(string method, Exception ex)
+		{
+			MessageBox.Show("Exception in MainForm." + method + "()" + "\r\n" + ex.Message,
+			                "MainForm.cs", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+
+		void btnRead_Click(object sender, EventArgs e)
+		{
+			try { lblStatus.Text = "Прочитано записів: " + ReadFromPanel(); }
+			catch (Exception ex) { ShowFailure("ReadFromPanel", ex); }
+		}
+
+		void btnWrite_Click(object sender, EventArgs e)
+		{
+			try { lblStatus.Text = "Записано записів: " + WriteToPanel(); }
+			catch (Exception ex) { ShowFailure("WriteToPanel", ex); }
 		}
 	}
 }
