@@ -30,7 +30,9 @@ namespace SimpleConfigurator
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			this.tabControl = new TabControl();
+			this.columnToolTip = new ToolTip(this.components);
 			this.pnlTop = new FlowLayoutPanel();
 			this.tabOwners = new TabPage();
 			this.dgvOwners = new DataGridView();
@@ -117,6 +119,7 @@ namespace SimpleConfigurator
 			this.cmbPort = new ComboBox();
 			this.btnRead = new Button();
 			this.btnWrite = new Button();
+			this.btnImportToolTips = new Button();
 			this.lblStatus = new Label();
 			this.tabControl.SuspendLayout();
 			this.tabOwners.SuspendLayout();
@@ -156,6 +159,7 @@ namespace SimpleConfigurator
 			this.pnlTop.Controls.Add(this.cmbPort);
 			this.pnlTop.Controls.Add(this.btnRead);
 			this.pnlTop.Controls.Add(this.btnWrite);
+			this.pnlTop.Controls.Add(this.btnImportToolTips);
 			this.pnlTop.Controls.Add(this.lblStatus);
 			this.pnlTop.AutoSize = true;
 			this.pnlTop.Dock = DockStyle.Top;
@@ -174,6 +178,10 @@ namespace SimpleConfigurator
 			this.btnWrite.Name = "btnWrite";
 			this.btnWrite.Text = "Записати";
 			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
+			this.btnImportToolTips.AutoSize = true;
+			this.btnImportToolTips.Name = "btnImportToolTips";
+			this.btnImportToolTips.Text = "Імпорт підказок";
+			this.btnImportToolTips.Click += new System.EventHandler(this.btnImportToolTips_Click);
 			this.lblStatus.Anchor = AnchorStyles.Left;
 			this.lblStatus.AutoSize = true;
 			this.lblStatus.Name = "lblStatus";
@@ -499,6 +507,7 @@ namespace SimpleConfigurator
 		#endregion
 
 		private TabControl tabControl;
+		private ToolTip columnToolTip;
 		private FlowLayoutPanel pnlTop;
 		private TabPage tabOwners;
 		internal DataGridView dgvOwners;
@@ -585,6 +594,7 @@ namespace SimpleConfigurator
 		internal ComboBox cmbPort;
 		private Button btnRead;
 		private Button btnWrite;
+		private Button btnImportToolTips;
 		private Label lblStatus;
 	}
 }

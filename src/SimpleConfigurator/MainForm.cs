@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace SimpleConfigurator
 {
@@ -35,6 +36,69 @@ namespace SimpleConfigurator
 			dgvExits.Rows.Add(4);
 			dgvPower.Rows.Add(4);
 			cmbPort.Items.AddRange(SerialPort.GetPortNames());
+			LoadToolTips();
+			foreach (DataGridView dgv in Grids)
+			{
+				dgv.ShowCellToolTips = false;
+				dgv.MouseMove += ShowColumnToolTip;
+				dgv.MouseLeave += (sender, e) => { columnToolTip.Tag = null; columnToolTip.Hide((DataGridView)sender); };
+			}
+		}
+
+		/// <summary>
+		/// The form's grids, in the order of the tabs.
+		/// </summary>
+		DataGridView[] Grids
+		{
+			get { return new DataGridView[] { dgvOwners, dgvInputs, dgvRadio, dgvTemperature, dgvNetwork, dgvExits, dgvPower }; }
+		}
+
+		/// <summary>
+		/// Sets the columns' tooltips from the resource; a grid or column the form lacks is skipped.
+		/// </summary>
+		void LoadToolTips()
+		{
+			XmlDocument tips = new XmlDocument();
+			tips.LoadXml(Properties.Resources.SimpleConfig_GC101_tooltips_attributes);
+			foreach (XmlElement grid in tips.SelectNodes("/Controls/DataGridView"))
+			{
+				DataGridView dgv = Array.Find(Grids, g => g.Name == grid.GetAttribute("Name"));
+				if (dgv == null) continue;
+				foreach (XmlElement column in grid.SelectNodes("Column"))
+				{
+					if (dgv.Columns.Contains(column.GetAttribute("Name"))) dgv.Columns[column.GetAttribute("Name")].ToolTipText = column.InnerText;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Shows the tooltip of the column header under the mouse; Mono's DataGridView shows no
+		/// column tooltips by itself, so the grids' own are turned off and this shows them.
+		/// </summary>
+		void ShowColumnToolTip(object sender, MouseEventArgs e)
+		{
+			DataGridView dgv = (DataGridView)sender;
+			DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+			DataGridViewColumn column = hit.Type == DataGridViewHitTestType.ColumnHeader ? dgv.Columns[hit.ColumnIndex] : null;
+			if (columnToolTip.Tag == column) return;
+			columnToolTip.Tag = column;
+			if (column == null) columnToolTip.Hide(dgv);
+			else columnToolTip.Show(column.ToolTipText, dgv, e.X, e.Y + 20);
+		}
+
+		/// <summary>
+		/// Takes the tooltips, one a line, from ToolTipsImporter's text file for every column of
+		/// the grids in their order, and writes both of its XML files.
+		/// </summary>
+		internal void ImportToolTips()
+		{
+			ToolTipsImporter importer = new ToolTipsImporter();
+			foreach (DataGridView dgv in Grids)
+			{
+				foreach (DataGridViewColumn column in dgv.Columns) importer.AddColumn(dgv.Name, column.Name);
+			}
+			importer.Export();
+			importer.Export1();
 		}
 
 		/// <summary>
@@ -104,6 +168,12 @@ namespace SimpleConfigurator
 		{
 			try { lblStatus.Text = "Записано записів: " + WriteToPanel(); }
 			catch (Exception ex) { ShowFailure("WriteToPanel", ex); }
+		}
+
+		void btnImportToolTips_Click(object sender, EventArgs e)
+		{
+			try { ImportToolTips(); }
+			catch (Exception ex) { ShowFailure("ImportToolTips", ex); }
 		}
 	}
 }
