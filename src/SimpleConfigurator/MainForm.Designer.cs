@@ -332,6 +332,14 @@ namespace SimpleConfigurator
 			this.Exits_Confirm});
 			this.dgvExits.Dock = DockStyle.Fill;
 			this.dgvExits.Name = "dgvExits";
+			this.dgvExits.ColumnHeadersHeight = 44;
+			this.dgvExits.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.dgvExits.CellPainting += new DataGridViewCellPaintingEventHandler(this.dgvExits_CellPainting);
+			this.dgvExits.Resize += new System.EventHandler(this.dgvExits_InvalidateHeader);
+			this.dgvExits.Scroll += new ScrollEventHandler(this.dgvExits_InvalidateHeader);
+			this.dgvExits.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.dgvExits_InvalidateHeader);
+			this.dgvExits.MouseMove += new MouseEventHandler(this.dgvExits_InvalidateHeader);
+			this.dgvExits.MouseLeave += new System.EventHandler(this.dgvExits_InvalidateHeader);
 			this.Exits_z1.HeaderText = "1";
 			this.Exits_z1.Name = "Exits_z1";
 			this.Exits_z2.HeaderText = "2";

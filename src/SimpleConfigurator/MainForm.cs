@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Text;
@@ -99,6 +100,31 @@ namespace SimpleConfigurator
 			}
 			importer.Export();
 			importer.Export1();
+		}
+
+		/// <summary>
+		/// Paints the exits grid's two column groups, wired zones (Exits_z1-3) and radio zones
+		/// (Exits_w1-12), under one caption each: the group's cells get only their background, and
+		/// the rightmost one draws the caption and every column's own.
+		/// </summary>
+		internal void dgvExits_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+		{
+			if (e.RowIndex != -1 || e.ColumnIndex < 0) return;
+			string name = dgvExits.Columns[e.ColumnIndex].Name;
+			if (!name.StartsWith("Exits_z") && !name.StartsWith("Exits_w")) return;
+			e.PaintBackground(e.CellBounds, false);
+			e.Handled = true;
+			if (name == "Exits_z3") MergedCell.MergedCell.DrawMergedCell(dgvExits, e.ColumnIndex, 3, "Проводові зони", e);
+			if (name == "Exits_w12") MergedCell.MergedCell.DrawMergedCell(dgvExits, e.ColumnIndex, 12, "Радіозони", e);
+		}
+
+		/// <summary>
+		/// A group's caption is drawn with its rightmost cell, so the whole header row is repainted
+		/// whenever a part of it may be.
+		/// </summary>
+		void dgvExits_InvalidateHeader(object sender, EventArgs e)
+		{
+			dgvExits.Invalidate(new Rectangle(0, 0, dgvExits.Width, dgvExits.ColumnHeadersHeight));
 		}
 
 		/// <summary>
