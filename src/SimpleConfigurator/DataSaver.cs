@@ -487,8 +487,8 @@ namespace SimpleConfigurator
 
       byte moneyTreshold = 10;
       // On failure TryParse writes 0 over the preset, so empty, non-numeric or above-255 text
-      // yields 0.
-      byte.TryParse(FrmMain.txtMoneyTreshold.Text, out moneyTreshold);
+      // gets the preset back.
+      if (!byte.TryParse(FrmMain.txtMoneyTreshold.Text, out moneyTreshold)) moneyTreshold = 10;
       other.moneyTreshold = moneyTreshold;      //Минимальный баланс
 
       other.pin_code = FrmMain.txtPinCode.Text;                 //ПИН-код
