@@ -215,9 +215,9 @@ namespace SimpleConfigurator
                     FrmMain.nudAlarmDelayTime.Value = radioZone.alarm_delay_time;
 
                     FrmMain.nudOnGuardDelayTime.Value = 0;
-                    // Reads Others[0] without the count check used in ShowOthers, so an empty
-                    // Others list throws here once zone 0 has the on-guard delay flag set.
-                    if (radioZone.on_guard_delay_is_on) FrmMain.nudOnGuardDelayTime.Value = FrmMain.data.Others[0].on_guard_delay;
+                    // Reads Others[0] with the count check used in ShowOthers, so an empty
+                    // Others list leaves the on-guard delay at 0.
+                    if (radioZone.on_guard_delay_is_on && FrmMain.data.Others.Count > 0) FrmMain.nudOnGuardDelayTime.Value = FrmMain.data.Others[0].on_guard_delay;
                 }
 
 			}
