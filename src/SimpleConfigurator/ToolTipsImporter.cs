@@ -32,13 +32,14 @@ namespace SimpleConfigurator
         public ToolTipsImporter()
         {
             // Reads with the system default code page, so the text file must be saved in that
-            // encoding. The reader is not closed here.
+            // encoding. The reader is closed once every line is read.
             StreamReader tt = new StreamReader(@"D:\Files from Kiev\Arhives\Multizone III\tooltips_SimpleConfig.txt", Encoding.Default);
             string row = "";
             while ((row = tt.ReadLine()) != null)
             {
                 Rows.Add(row);
             }
+            tt.Close();
         }
 
         Dictionary<string, DGV> DGVS = new Dictionary<string, DGV>();
