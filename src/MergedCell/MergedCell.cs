@@ -14,6 +14,7 @@ static void DrawString( string _Text, Rectangle _Rect, Graphics _Gr, Font _Font,
   		stringFormat.FormatFlags = StringFormatFlags.FitBlackBox;
    _Rect.Height -= 1;
    _Gr.DrawString( _Text, _Font, _Brush, _Rect, stringFormat );
+   stringFormat.Dispose();
 }
 public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCells,
 	string _TopText, DataGridViewCellPaintingEventArgs e, float _TopRowHeight)
@@ -58,7 +59,7 @@ public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCe
    BottomRightPoint.X = MParentRect.X + MParentRect.Width - 1;
    BottomRightPoint.Y = BottomLeftPoint.Y;
 
-   e.Graphics.DrawLine( new System.Drawing.Pen( SystemColors.ControlDark, 1 ), BottomLeftPoint, BottomRightPoint );
+   using ( System.Drawing.Pen LinePen = new System.Drawing.Pen( SystemColors.ControlDark, 1 ) ) e.Graphics.DrawLine( LinePen, BottomLeftPoint, BottomRightPoint );
 
    DrawString( _TopText, MParentRect, e.Graphics, MFont, TextBrush );
 
@@ -84,6 +85,9 @@ public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCe
 	   MChildRect.Width = bt;
 	   DrawString( ChildString, MChildRect, e.Graphics, MFont, TextBrush );
    }
+   brush.Dispose();
+   MFont.Dispose();
+   TextBrush.Dispose();
 }
 
 
