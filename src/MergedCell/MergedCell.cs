@@ -7,7 +7,6 @@ namespace MergedCell {
 static void DrawString( string _Text, Rectangle _Rect, Graphics _Gr, Font _Font, Brush _Brush )
 {
 
-   SizeF az = _Gr.MeasureString( _Text, _Font, _Rect.Width );
    StringFormat stringFormat = new StringFormat();
    stringFormat.Alignment = StringAlignment.Center;
    stringFormat.LineAlignment = StringAlignment.Center;
@@ -24,7 +23,7 @@ public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCe
    Color ClrHeaders = _DGV.ColumnHeadersDefaultCellStyle.BackColor;
    Brush brush = new SolidBrush(ClrHeaders);
 
-   System.Drawing.Color ParentOutlineColor = SystemColors.ControlDark;
+   Color ParentOutlineColor = SystemColors.ControlDark;
 
    Font MFont = new Font( _DGV.DefaultCellStyle.Font.Name, 7.5F );
    SolidBrush TextBrush = new SolidBrush( _DGV.DefaultCellStyle.ForeColor );
@@ -38,12 +37,12 @@ public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCe
    // Start at the right edge of the painted cell and walk left, so the painted cell must be column
    // _StartCell, the rightmost of the group. Widths 50 and 60 give X = right - 110 and Width 110.
    MParentRect.X = e.CellBounds.X + e.CellBounds.Width;
-   int bs;
-   for ( bs = _StartCell ; ( bs > _StartCell - _NumCells ) ; bs-- )
+   int columnIndex;
+   for ( columnIndex = _StartCell ; ( columnIndex > _StartCell - _NumCells ) ; columnIndex-- )
    {
-	   int bt = _DGV.Columns[bs].Width;
-	   MParentRect.X -= bt;
-	   MParentRect.Width += bt;
+	   int columnWidth = _DGV.Columns[columnIndex].Width;
+	   MParentRect.X -= columnWidth;
+	   MParentRect.Width += columnWidth;
    }
 
    MParentRect.Y += 2;
@@ -59,7 +58,7 @@ public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCe
    BottomRightPoint.X = MParentRect.X + MParentRect.Width - 1;
    BottomRightPoint.Y = BottomLeftPoint.Y;
 
-   using ( System.Drawing.Pen LinePen = new System.Drawing.Pen( SystemColors.ControlDark, 1 ) ) e.Graphics.DrawLine( LinePen, BottomLeftPoint, BottomRightPoint );
+   using ( Pen LinePen = new Pen( ParentOutlineColor, 1 ) ) e.Graphics.DrawLine( LinePen, BottomLeftPoint, BottomRightPoint );
 
    DrawString( _TopText, MParentRect, e.Graphics, MFont, TextBrush );
 
@@ -77,12 +76,12 @@ public static void DrawMergedCell( DataGridView _DGV, int _StartCell, int _NumCe
    DrawString( ChildString, MChildRect, e.Graphics, MFont, TextBrush );
    // Start one column left of _StartCell, because the painted cell's own caption was drawn just
    // above.
-   for ( bs = _StartCell - 1 ; bs > _StartCell - _NumCells ; bs-- )
+   for ( columnIndex = _StartCell - 1 ; columnIndex > _StartCell - _NumCells ; columnIndex-- )
    {
-	   ChildString = _DGV.Columns[bs].HeaderText;
-	   int bt = _DGV.Columns[bs].Width;
-	   MChildRect.X -= bt;
-	   MChildRect.Width = bt;
+	   ChildString = _DGV.Columns[columnIndex].HeaderText;
+	   int columnWidth = _DGV.Columns[columnIndex].Width;
+	   MChildRect.X -= columnWidth;
+	   MChildRect.Width = columnWidth;
 	   DrawString( ChildString, MChildRect, e.Graphics, MFont, TextBrush );
    }
    brush.Dispose();
