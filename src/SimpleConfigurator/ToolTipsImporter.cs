@@ -33,13 +33,13 @@ namespace SimpleConfigurator
         {
             // Reads with the system default code page, so the text file must be saved in that
             // encoding. The reader is closed once every line is read.
-            StreamReader tt = new StreamReader(@"D:\Files from Kiev\Arhives\Multizone III\tooltips_SimpleConfig.txt", Encoding.Default);
+            StreamReader reader = new StreamReader(@"D:\Files from Kiev\Arhives\Multizone III\tooltips_SimpleConfig.txt", Encoding.Default);
             string row = "";
-            while ((row = tt.ReadLine()) != null)
+            while ((row = reader.ReadLine()) != null)
             {
                 Rows.Add(row);
             }
-            tt.Close();
+            reader.Close();
         }
 
         Dictionary<string, DGV> DGVS = new Dictionary<string, DGV>();
@@ -89,41 +89,41 @@ namespace SimpleConfigurator
         /// </summary>
         public void Export1()
         {
-            XmlTextWriter textWritter = new XmlTextWriter(@"D:\Files from Kiev\Arhives\Multizone III\SimpleConfig_GC101_tooltips.xml", Encoding.Unicode);
-            textWritter.WriteStartDocument();
-            textWritter.Formatting = Formatting.Indented; // <--dirty trick for formatting
-            textWritter.IndentChar = (char)9; // <--dirty trick for formatting
-            textWritter.Indentation = 1; // <--dirty trick for formatting
-            textWritter.WriteStartElement("Controls");
-            textWritter.WriteStartAttribute("Count");
-            textWritter.WriteString(DGVS.Count.ToString());
-            textWritter.WriteEndAttribute();
+            XmlTextWriter textWriter = new XmlTextWriter(@"D:\Files from Kiev\Arhives\Multizone III\SimpleConfig_GC101_tooltips.xml", Encoding.Unicode);
+            textWriter.WriteStartDocument();
+            textWriter.Formatting = Formatting.Indented; // <--dirty trick for formatting
+            textWriter.IndentChar = '\t'; // <--dirty trick for formatting
+            textWriter.Indentation = 1; // <--dirty trick for formatting
+            textWriter.WriteStartElement("Controls");
+            textWriter.WriteStartAttribute("Count");
+            textWriter.WriteString(DGVS.Count.ToString());
+            textWriter.WriteEndAttribute();
             
             foreach ( KeyValuePair<string, DGV> dgv in DGVS)
             {
-                textWritter.WriteStartElement("DataGridView");
-                textWritter.WriteStartElement("Name");
-                textWritter.WriteString(dgv.Key);
-                textWritter.WriteEndElement();
-                textWritter.WriteStartElement("NumberOfTips");
-                textWritter.WriteString(dgv.Value.Columns.Count.ToString());
-                textWritter.WriteEndElement();
+                textWriter.WriteStartElement("DataGridView");
+                textWriter.WriteStartElement("Name");
+                textWriter.WriteString(dgv.Key);
+                textWriter.WriteEndElement();
+                textWriter.WriteStartElement("NumberOfTips");
+                textWriter.WriteString(dgv.Value.Columns.Count.ToString());
+                textWriter.WriteEndElement();
 
                 foreach (KeyValuePair<string, string> column in dgv.Value.Columns)
                 {
-                    textWritter.WriteStartElement("Column");
-                    textWritter.WriteStartElement("Name");
-                    textWritter.WriteString(column.Key);
-                    textWritter.WriteEndElement();
-                    textWritter.WriteStartElement("ToolTip");
-                    textWritter.WriteString(column.Value);
-                    textWritter.WriteEndElement();
-                    textWritter.WriteEndElement();
+                    textWriter.WriteStartElement("Column");
+                    textWriter.WriteStartElement("Name");
+                    textWriter.WriteString(column.Key);
+                    textWriter.WriteEndElement();
+                    textWriter.WriteStartElement("ToolTip");
+                    textWriter.WriteString(column.Value);
+                    textWriter.WriteEndElement();
+                    textWriter.WriteEndElement();
                 }
-                textWritter.WriteEndElement();
+                textWriter.WriteEndElement();
             }
-            textWritter.WriteEndElement();
-            textWritter.Close(); // close writer
+            textWriter.WriteEndElement();
+            textWriter.Close(); // close writer
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace SimpleConfigurator
             XmlTextWriter tw = new XmlTextWriter(@"D:\Files from Kiev\Arhives\Multizone III\SimpleConfig_GC101_tooltips_attributes.xml", Encoding.Unicode);
             tw.WriteStartDocument();
             tw.Formatting = Formatting.Indented; // <--dirty trick for formatting
-            tw.IndentChar = (char)9; // <--dirty trick for formatting
+            tw.IndentChar = '\t'; // <--dirty trick for formatting
             tw.Indentation = 1; // <--dirty trick for formatting
             tw.WriteStartElement("Controls");
             // Count is the number of grids, not of columns.
