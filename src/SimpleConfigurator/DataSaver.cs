@@ -220,27 +220,26 @@ namespace SimpleConfigurator
 
       // Added after all grid rows, however many there are. Id 3 is given to the constructor and
       // set again below.
-      Encoders.Multizone_HW1.WiredZone zone1 = new Encoders.Multizone_HW1.WiredZone(3);     //Вход постановки-снятия
-      zone1.alarm_on_change = true;
-      zone1.call = false;
-      zone1.call = false;
-      zone1.groups_no = 1;
-      zone1.Id = 3;
-      zone1.ignore_time_is_on = false;
-      zone1.filter_units = "msec*10";
-      zone1.off_guard_monitor = true;
-      zone1.ok_value = "Пост-снят";
-      zone1.on_guard = true;
-      zone1.on_guard_monitor = true;
-      zone1.on_off_guard = true;
-      zone1.should_be_closed = false;
-      zone1.sms = false;
-      zone1.sms_text = "Вход постановки снятия";
-      zone1.filter_time = 30;
-      zone1.on_guard_delay_is_on = false;
-      zone1.alarm_delay_time = 0;
-      zone1.voice_msg = Encoders.Multizone_HW1.GetVoiceMsgFromString("4");
-      Commands.Add(zone1.ToString());
+      Encoders.Multizone_HW1.WiredZone armDisarmZone = new Encoders.Multizone_HW1.WiredZone(3);     //Вход постановки-снятия
+      armDisarmZone.alarm_on_change = true;
+      armDisarmZone.call = false;
+      armDisarmZone.groups_no = 1;
+      armDisarmZone.Id = 3;
+      armDisarmZone.ignore_time_is_on = false;
+      armDisarmZone.filter_units = "msec*10";
+      armDisarmZone.off_guard_monitor = true;
+      armDisarmZone.ok_value = "Пост-снят";
+      armDisarmZone.on_guard = true;
+      armDisarmZone.on_guard_monitor = true;
+      armDisarmZone.on_off_guard = true;
+      armDisarmZone.should_be_closed = false;
+      armDisarmZone.sms = false;
+      armDisarmZone.sms_text = "Вход постановки снятия";
+      armDisarmZone.filter_time = 30;
+      armDisarmZone.on_guard_delay_is_on = false;
+      armDisarmZone.alarm_delay_time = 0;
+      armDisarmZone.voice_msg = Encoders.Multizone_HW1.GetVoiceMsgFromString("4");
+      Commands.Add(armDisarmZone.ToString());
     }
     static void GetADCCommands()
     {
@@ -454,22 +453,22 @@ namespace SimpleConfigurator
       for (int index = 0; index < dgv.Rows.Count; index++)
       {
         DataGridViewRow row = dgv.Rows[index];
-        Encoders.Multizone_HW1.OwnerNotiffs owner = new Encoders.Multizone_HW1.OwnerNotiffs(index);
+        Encoders.Multizone_HW1.OwnerNotiffs notiffs = new Encoders.Multizone_HW1.OwnerNotiffs(index);
 
-        owner.call_notiffs = 0;
+        notiffs.call_notiffs = 0;
 
-        owner.sms_notiffs = 0;
+        notiffs.sms_notiffs = 0;
 
         if (Convert.ToBoolean(row.Cells["OwnersGuardNotiffs"].Value))
         {
           // Shift binds tighter than |, so this is bit 10 plus the bit for the row index; row 3
           // gives 1024 | 8 = 1032. The UInt16 cast keeps bits 0–15 only, so the row's own bit
           // survives only for indexes below 16. Unticked rows keep 0.
-          owner.sms_notiffs = (UInt16)(1 << 10 | 1 << index);
+          notiffs.sms_notiffs = (UInt16)(1 << 10 | 1 << index);
         }
 
 
-        Commands.Add(owner.ToString());
+        Commands.Add(notiffs.ToString());
       }
     }
     static void GetOtherCommands()
@@ -499,10 +498,10 @@ namespace SimpleConfigurator
     }
     static void GetHWICommand()
     {
-      Encoders.Multizone_HW1.HWInfo HWInfo = new Encoders.Multizone_HW1.HWInfo();
-      HWInfo.ConfigType = FrmMain.ConfigType;
+      Encoders.Multizone_HW1.HWInfo hwInfo = new Encoders.Multizone_HW1.HWInfo();
+      hwInfo.ConfigType = FrmMain.ConfigType;
 
-      Commands.Add(HWInfo.ToString());
+      Commands.Add(hwInfo.ToString());
     }
     #endregion
   }
